@@ -3,11 +3,11 @@ using System.Reflection;
 using HarmonyLib;
 using JetBrains.Annotations;
 using ItemData = ItemDrop.ItemData;
-using Inventory = global::Inventory;
 
 // ReSharper disable InconsistentNaming
 
 namespace EpicLoot;
+using Inventory = global::Inventory;
 
 [HarmonyPatch(typeof(Indestructible))]
 public static class Indestructible
@@ -22,7 +22,7 @@ public static class Indestructible
 		// Items without the Indestructible effect are left untouched and report false.
 		if (!item.HasMagicEffect(MagicEffectType.Indestructible)) return false;
 
-		List<MagicItemEffect> MagicEffects = [];
+		List<MagicItemEffect> MagicEffects = item.GetMagicEffects();
 		// m_shared is shared by every item of this kind, so it is cloned first to confine the
 		// durability change to this item. The clone is shallow: reference fields inside still
 		// point to shared objects.
