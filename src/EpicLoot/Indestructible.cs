@@ -36,7 +36,7 @@ public static class Indestructible
 	}
 
 	/// <summary>
-	/// Runs before the four-int AddItem overload on every call. The result is ignored, so the item
+	/// Runs before the four-argument AddItem overload on every call. The result is ignored, so the item
 	/// is always added.
 	/// </summary>
 	[HarmonyPatch(typeof(Inventory), nameof(Inventory.AddItem), [typeof(ItemData), typeof(int), typeof(int), typeof(int)])]
